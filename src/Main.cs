@@ -7,6 +7,11 @@ namespace CustomReticle
 {
     public partial class Main : Script
     {
+        private bool IsCustomReticle;
+        private ScriptSettings IniFile;
+        private Keys CustomReticleToggleKey;
+        private int OffsetX, OffsetY, ScaleX, ScaleY;
+
         public Main()
         {
             IsCustomReticle = false;
